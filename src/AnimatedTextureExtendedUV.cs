@@ -1,0 +1,61 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Scrolls a sprite-sheet texture through a grid of cells over time, one cell per 1/fps seconds.
+/// </summary>
+[Serializable]
+public class AnimatedTextureExtendedUV : MonoBehaviour
+{
+	public int colCount;
+
+	public int rowCount;
+
+	public int rowNumber;
+
+	public int colNumber;
+
+	public int totalCells;
+
+	public int fps;
+
+	public Vector2 offset;
+
+	public AnimatedTextureExtendedUV()
+	{
+		colCount = 4;
+		rowCount = 4;
+		totalCells = 4;
+		fps = 10;
+	}
+
+	public virtual void Update()
+	{
+		SetSpriteAnimation(colCount, rowCount, rowNumber, colNumber, totalCells, fps);
+	}
+
+	public virtual void SetSpriteAnimation(int colCount, int rowCount, int rowNumber, int colNumber, int totalCells, int fps)
+	{
+		int index;
+		Vector2 size;
+		// Cell index is driven by elapsed time, not frame count. Example: fps 10 at 0.25 s gives
+		// index 2.
+		index = (int)(Time.time * (float)fps);
+		// colCount and totalCells must be nonzero, or the integer modulo and division throw.
+		index %= totalCells;
+		size = new Vector2(1f / (float)colCount, 1f / (float)rowCount);
+		int uIndex;
+		uIndex = index % colCount;
+		int vIndex;
+		vIndex = index / colCount;
+		// V is flipped because UV origin is bottom-left, so row 0 is the top row. For a 4x4 grid
+		// at index 2: offset (0.5, 0.75).
+		offset = new Vector2(((float)uIndex + (float)colNumber) * size.x, 1f - size.y - ((float)vIndex + (float)rowNumber) * size.y);
+		base.renderer.material.SetTextureOffset("_MainTex", offset);
+		base.renderer.material.SetTextureScale("_MainTex", size);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

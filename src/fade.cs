@@ -1,0 +1,41 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class fade : MonoBehaviour
+{
+	public Color color;
+
+	public fade()
+	{
+	}
+
+	public virtual void Start()
+	{
+		color = Color.white;
+		StartCoroutine(Fade());
+	}
+
+	public virtual IEnumerator Fade()
+	{
+		float newAlpha;
+		Color textColor;
+		while (guiText.material.color.a > 0f)
+		{
+			// Alpha drops 0.2 per second, so text starting fully opaque vanishes in about 5 s.
+			newAlpha = guiText.material.color.a - 0.1f * Time.deltaTime * 2f;
+			textColor = guiText.material.color;
+			textColor.a = newAlpha;
+			guiText.material.color = textColor;
+			yield return null;
+		}
+		// Destroys the whole GameObject, not just this component.
+		UnityEngine.Object.Destroy(gameObject);
+		yield break;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
