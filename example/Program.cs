@@ -65,9 +65,9 @@ while (!Application.quit && (line = Console.ReadLine()) != null)
 	{
 		Engine.Frame(0.02f, words[1]);
 	}
-	else if (command == "hit3" && GameObject.Find(words[1]) != null && GameObject.Find(words[2]) != null)
+	else if (command == "hit3" && GameObject.Find(words[1]) is GameObject a && GameObject.Find(words[2]) is GameObject b)
 	{
-		Engine.Collide(GameObject.Find(words[1]), GameObject.Find(words[2]));
+		Engine.Collide(a, b);
 	}
 	else
 	{
