@@ -40,17 +40,17 @@ public class AnimatedTextureExtendedUV : MonoBehaviour
 		Vector2 size;
 		// Cell index is driven by elapsed time, not frame count. Example: fps 10 at 0.25 s gives
 		// index 2.
-		index = (int)(Time.time * (float)fps);
+		index = (int)(Time.time * fps);
 		// colCount and totalCells must be nonzero, or the integer modulo and division throw.
 		index %= totalCells;
-		size = new Vector2(1f / (float)colCount, 1f / (float)rowCount);
+		size = new Vector2(1f / colCount, 1f / rowCount);
 		int uIndex;
 		uIndex = index % colCount;
 		int vIndex;
 		vIndex = index / colCount;
 		// V is flipped because UV origin is bottom-left, so row 0 is the top row. For a 4x4 grid
 		// at index 2: offset (0.5, 0.75).
-		offset = new Vector2(((float)uIndex + (float)colNumber) * size.x, 1f - size.y - ((float)vIndex + (float)rowNumber) * size.y);
+		offset = new Vector2((uIndex + colNumber) * size.x, 1f - size.y - (vIndex + rowNumber) * size.y);
 		base.renderer.material.SetTextureOffset("_MainTex", offset);
 		base.renderer.material.SetTextureScale("_MainTex", size);
 	}

@@ -29,7 +29,7 @@ public class fadeAgain : MonoBehaviour
 	{
 		Color guiColor;
 		// Alpha moves fadeSpeed per second. At 0.3, a full fade takes about 3.3 s.
-		alpha += (float)fadeDir * fadeSpeed * Time.deltaTime;
+		alpha += fadeDir * fadeSpeed * Time.deltaTime;
 		// Clamping keeps alpha in 0..1 so switching direction responds at once.
 		alpha = Mathf.Clamp01(alpha);
 		guiColor = GUI.color;
