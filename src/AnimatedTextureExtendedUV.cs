@@ -51,8 +51,8 @@ public class AnimatedTextureExtendedUV : MonoBehaviour
 		// V is flipped because UV origin is bottom-left, so row 0 is the top row. For a 4x4 grid
 		// at index 2: offset (0.5, 0.75).
 		offset = new Vector2((uIndex + colNumber) * size.x, 1f - size.y - (vIndex + rowNumber) * size.y);
-		base.renderer.material.SetTextureOffset("_MainTex", offset);
-		base.renderer.material.SetTextureScale("_MainTex", size);
+		renderer.material.SetTextureOffset("_MainTex", offset);
+		renderer.material.SetTextureScale("_MainTex", size);
 	}
 
 	public virtual void Main()

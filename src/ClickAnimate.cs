@@ -14,7 +14,7 @@ public class ClickAnimate : MonoBehaviour
 		// pressed.
 		if (Input.GetButtonDown("Fire1"))
 		{
-			base.transform.animation.Play();
+			transform.animation.Play();
 		}
 	}
 

@@ -18,12 +18,12 @@ public class FreezeCam : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		relativePosition = target.transform.position - base.transform.position;
+		relativePosition = target.transform.position - transform.position;
 	}
 
 	public virtual void Update()
 	{
-		base.transform.position = target.transform.position - relativePosition;
+		transform.position = target.transform.position - relativePosition;
 	}
 
 	public virtual void Main()

@@ -23,14 +23,14 @@ public class MoveCube : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		Vector3 dir;
-		p0 = base.transform.position;
+		p0 = transform.position;
 		while (true)
 		{
 			// Recomputed each frame, so rotating the object changes the swing axis.
-			dir = base.transform.TransformDirection(direction);
+			dir = transform.TransformDirection(direction);
 			// 6.28 is about 2π, so speed is cycles per second. 0.2 gives a 5 s period, swinging
 			// ±amplitude around the start point.
-			base.transform.position = p0 + amplitude * dir * Mathf.Sin(6.28f * speed * Time.time);
+			transform.position = p0 + amplitude * dir * Mathf.Sin(6.28f * speed * Time.time);
 			yield return null;
 		}
 	}
