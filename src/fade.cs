@@ -31,8 +31,7 @@ public class fade : MonoBehaviour
 			yield return null;
 		}
 		// Destroys the whole GameObject, not just this component.
-		UnityEngine.Object.Destroy(gameObject);
-		yield break;
+		Destroy(gameObject);
 	}
 
 	public virtual void Main()
