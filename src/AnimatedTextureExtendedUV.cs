@@ -36,18 +36,14 @@ public class AnimatedTextureExtendedUV : MonoBehaviour
 
 	public virtual void SetSpriteAnimation(int colCount, int rowCount, int rowNumber, int colNumber, int totalCells, int fps)
 	{
-		int index;
-		Vector2 size;
 		// Cell index is driven by elapsed time, not frame count. Example: fps 10 at 0.25 s gives
 		// index 2.
-		index = (int)(Time.time * fps);
+		int index = (int)(Time.time * fps);
 		// colCount and totalCells must be nonzero, or the integer modulo and division throw.
 		index %= totalCells;
-		size = new Vector2(1f / colCount, 1f / rowCount);
-		int uIndex;
-		uIndex = index % colCount;
-		int vIndex;
-		vIndex = index / colCount;
+		Vector2 size = new Vector2(1f / colCount, 1f / rowCount);
+		int uIndex = index % colCount;
+		int vIndex = index / colCount;
 		// V is flipped because UV origin is bottom-left, so row 0 is the top row. For a 4x4 grid
 		// at index 2: offset (0.5, 0.75).
 		offset = new Vector2((uIndex + colNumber) * size.x, 1f - size.y - (vIndex + rowNumber) * size.y);

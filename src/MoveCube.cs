@@ -22,12 +22,11 @@ public class MoveCube : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		Vector3 dir;
 		p0 = transform.position;
 		while (true)
 		{
 			// Recomputed each frame, so rotating the object changes the swing axis.
-			dir = transform.TransformDirection(direction);
+			Vector3 dir = transform.TransformDirection(direction);
 			// 6.28 is about 2π, so speed is cycles per second. 0.2 gives a 5 s period, swinging
 			// ±amplitude around the start point.
 			transform.position = p0 + amplitude * dir * Mathf.Sin(6.28f * speed * Time.time);

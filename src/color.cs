@@ -19,9 +19,8 @@ public class color : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float t;
 		// PingPong makes t run 0→1→0. A full colour cycle takes 2 × duration, so 2 s by default.
-		t = Mathf.PingPong(Time.time, duration) / duration;
+		float t = Mathf.PingPong(Time.time, duration) / duration;
 		light.color = Color.Lerp(aa, color2, t);
 	}
 

@@ -19,13 +19,11 @@ public class fade : MonoBehaviour
 
 	public virtual IEnumerator Fade()
 	{
-		float newAlpha;
-		Color textColor;
 		while (guiText.material.color.a > 0f)
 		{
 			// Alpha drops 0.2 per second, so text starting fully opaque vanishes in about 5 s.
-			newAlpha = guiText.material.color.a - 0.1f * Time.deltaTime * 2f;
-			textColor = guiText.material.color;
+			float newAlpha = guiText.material.color.a - 0.1f * Time.deltaTime * 2f;
+			Color textColor = guiText.material.color;
 			textColor.a = newAlpha;
 			guiText.material.color = textColor;
 			yield return null;

@@ -27,12 +27,11 @@ public class fadeAgain : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		Color guiColor;
 		// Alpha moves fadeSpeed per second. At 0.3, a full fade takes about 3.3 s.
 		alpha += fadeDir * fadeSpeed * Time.deltaTime;
 		// Clamping keeps alpha in 0..1 so switching direction responds at once.
 		alpha = Mathf.Clamp01(alpha);
-		guiColor = GUI.color;
+		Color guiColor = GUI.color;
 		guiColor.a = alpha;
 		GUI.color = guiColor;
 		// A lower GUI depth draws on top of the other GUI scripts.

@@ -19,8 +19,7 @@ public class lights : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float noise;
-		noise = Mathf.PerlinNoise(random, Time.time);
+		float noise = Mathf.PerlinNoise(random, Time.time);
 		// Perlin noise is roughly 0..1, keeping intensity near the min–max range. random picks the
 		// noise row, so lights differ.
 		light.intensity = Mathf.Lerp(minIntensity, maxIntensity, noise);
