@@ -22,9 +22,8 @@ public class fade : MonoBehaviour
 		while (guiText.material.color.a > 0f)
 		{
 			// Alpha drops 0.2 per second, so text starting fully opaque vanishes in about 5 s.
-			float newAlpha = guiText.material.color.a - 0.1f * Time.deltaTime * 2f;
 			Color textColor = guiText.material.color;
-			textColor.a = newAlpha;
+			textColor.a -= 0.1f * Time.deltaTime * 2f;
 			guiText.material.color = textColor;
 			yield return null;
 		}
